@@ -70,6 +70,14 @@ namespace ManagedJPEG
         }
 
         /// <summary>
+        /// finalizer: frees the native object of a decoder that was never disposed
+        /// </summary>
+        ~ManJPEG()
+        {
+            ReleaseOnFinalize();
+        }
+
+        /// <summary>
         /// external JPEG call for multi marker images
         /// </summary>
         unsafe public short JPEG_MULTIPART(byte* pcData, int nDataSize) { return Module1.mk(g_pUJPEG, pcData, nDataSize); }
