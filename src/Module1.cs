@@ -22,42 +22,42 @@ internal static unsafe class Module1
     /// <summary>
     /// UnmanJPEG::UnmanJPEG(): constructs the object in place, with no image read and no buffers
     /// </summary>
-    internal static UnmanJPEG* mh(UnmanJPEG* p) { *p = default(UnmanJPEG); return p; }
+    internal static UnmanJPEG* Construct(UnmanJPEG* p) { *p = default(UnmanJPEG); return p; }
 
     /// <summary>
     /// the defaults: 24 bits, top-down, no quality level
     /// </summary>
-    internal static void mj(UnmanJPEG* p) { p->m_nFormat = 24; p->m_nOrientation = 0; p->m_nQuant = 0; }
+    internal static void SetDefaults(UnmanJPEG* p) { p->m_nFormat = 24; p->m_nOrientation = 0; p->m_nQuant = 0; }
 
     /// <summary>
     /// UnmanJPEG::~UnmanJPEG(): the object holds nothing beyond its own block, which it clears
     /// </summary>
-    internal static void mi(UnmanJPEG* p) { *p = default(UnmanJPEG); }
+    internal static void Destruct(UnmanJPEG* p) { *p = default(UnmanJPEG); }
 
     /// <summary>
     /// release before destruction: the decoder lets go of the caller's buffers
     /// </summary>
-    internal static void ms(UnmanJPEG* p) { p->m_pBitmap = null; p->m_pcResultMem = null; p->m_pcSubsampling = null; }
+    internal static void ReleaseBuffers(UnmanJPEG* p) { p->m_pBitmap = null; p->m_pcResultMem = null; p->m_pcSubsampling = null; }
 
     /// <summary>
-    /// JPEG_MULTIPART
+    /// an image with several markers of a kind
     /// </summary>
-    internal static short mk(UnmanJPEG* p, byte* pcData, int nDataSize) { return Decode(p, pcData, nDataSize); }
+    internal static short JPEG_MULTIPART(UnmanJPEG* p, byte* pcData, int nDataSize) { return Decode(p, pcData, nDataSize); }
 
     /// <summary>
-    /// JPEG_P
+    /// a progressive image
     /// </summary>
-    internal static short ml(UnmanJPEG* p, byte* pcData, int nDataSize) { return Decode(p, pcData, nDataSize); }
+    internal static short JPEG_P(UnmanJPEG* p, byte* pcData, int nDataSize) { return Decode(p, pcData, nDataSize); }
 
     /// <summary>
-    /// JPEG
+    /// a baseline image
     /// </summary>
-    internal static short mm(UnmanJPEG* p, byte* pcData, int nDataSize) { return Decode(p, pcData, nDataSize); }
+    internal static short JPEG(UnmanJPEG* p, byte* pcData, int nDataSize) { return Decode(p, pcData, nDataSize); }
 
     /// <summary>
-    /// JPEG_SET_QUANT: 1 to 100 builds the standard tables at that level, 0 turns them off
+    /// 1 to 100 builds the standard tables at that level, 0 turns them off
     /// </summary>
-    internal static int mn(UnmanJPEG* p, short quant)
+    internal static int JPEG_SET_QUANT(UnmanJPEG* p, short quant)
     {
         if (quant < 0 || quant > 100) return -1;
         p->m_nQuant = quant;
@@ -65,9 +65,9 @@ internal static unsafe class Module1
     }
 
     /// <summary>
-    /// JPEG_SET_BITMAP_POINTER
+    /// keeps the caller's bitmap and its size
     /// </summary>
-    internal static int mo(UnmanJPEG* p, void* pBitmap, int nWidth, int nHeight)
+    internal static int JPEG_SET_BITMAP_POINTER(UnmanJPEG* p, void* pBitmap, int nWidth, int nHeight)
     {
         p->m_pBitmap = pBitmap;
         p->m_nBitmapX = nWidth;
@@ -76,9 +76,9 @@ internal static unsafe class Module1
     }
 
     /// <summary>
-    /// JPEG_SET_JFIF_BITMAP_POINTER
+    /// keeps the caller's memory for the JFIF planes and the sampling factors
     /// </summary>
-    internal static int mp(UnmanJPEG* p, void* pcResultMem, byte* pcSubsampling)
+    internal static int JPEG_SET_JFIF_BITMAP_POINTER(UnmanJPEG* p, void* pcResultMem, byte* pcSubsampling)
     {
         p->m_pcResultMem = pcResultMem;
         p->m_pcSubsampling = pcSubsampling;
@@ -86,9 +86,9 @@ internal static unsafe class Module1
     }
 
     /// <summary>
-    /// JPEG_INIT: 0 (JFIF planes), 8, 24 or 32 bits; 0 top-down or 1 bottom-up
+    /// 0 (JFIF planes), 8, 24 or 32 bits; 0 top-down or 1 bottom-up
     /// </summary>
-    internal static int mq(UnmanJPEG* p, byte ImageFormat, byte ImageOrientation)
+    internal static int JPEG_INIT(UnmanJPEG* p, byte ImageFormat, byte ImageOrientation)
     {
         if ((ImageFormat != 0 && ImageFormat != 8 && ImageFormat != 24 && ImageFormat != 32) || ImageOrientation > 1)
             return -1;
@@ -98,9 +98,9 @@ internal static unsafe class Module1
     }
 
     /// <summary>
-    /// GetImageSize
+    /// the size and physical size of the last image read
     /// </summary>
-    internal static int mr(UnmanJPEG* p, int* nSizeX, int* nSizeY, int* nPhysX, int* nPhysY)
+    internal static int GetImageSize(UnmanJPEG* p, int* nSizeX, int* nSizeY, int* nPhysX, int* nPhysY)
     {
         if (!p->m_bImageRead) return -1;
         *nSizeX = p->m_nSizeX;

@@ -27,7 +27,7 @@ namespace ManagedJPEG
             {
                 if (nativeObject != null)
                 {
-                    this.g_pUJPEG = Module1.mh(nativeObject);
+                    this.g_pUJPEG = Module1.Construct(nativeObject);
                     flag = true;
                 }
                 else
@@ -47,7 +47,7 @@ namespace ManagedJPEG
             }
             // By this point g_pUJPEG owns the allocation, and from here on only ReleaseObject
             // frees it.
-            Module1.mj(this.g_pUJPEG);
+            Module1.SetDefaults(this.g_pUJPEG);
             // Starting false lets ReleaseObject free the native object exactly once.
             this.g_bDisposed = false;
         }
@@ -80,22 +80,22 @@ namespace ManagedJPEG
         /// <summary>
         /// external JPEG call for multi marker images
         /// </summary>
-        unsafe public short JPEG_MULTIPART(byte* pcData, int nDataSize) { return Module1.mk(g_pUJPEG, pcData, nDataSize); }
+        unsafe public short JPEG_MULTIPART(byte* pcData, int nDataSize) { return Module1.JPEG_MULTIPART(g_pUJPEG, pcData, nDataSize); }
         /// <summary>
         /// external JPEG call for progressive images
         /// </summary>
-        unsafe public short JPEG_P(byte* pcData, int nDataSize) { return Module1.ml(g_pUJPEG, pcData, nDataSize); }
+        unsafe public short JPEG_P(byte* pcData, int nDataSize) { return Module1.JPEG_P(g_pUJPEG, pcData, nDataSize); }
         /// <summary>
         /// external JPEG call for decoding a JPEG image
         /// 
         /// it expects a pointer to raw data and its length
         /// </summary>
-        unsafe public short JPEG(byte* data, int nDataSize) { return Module1.mm(this.g_pUJPEG, data, nDataSize); }
+        unsafe public short JPEG(byte* data, int nDataSize) { return Module1.JPEG(this.g_pUJPEG, data, nDataSize); }
 
         /// <summary>
         /// Image quality level
         /// </summary>
-        unsafe public int JPEG_SET_QUANT(short quant) { return Module1.mn(g_pUJPEG, quant); }
+        unsafe public int JPEG_SET_QUANT(short quant) { return Module1.JPEG_SET_QUANT(g_pUJPEG, quant); }
 
         /// <summary>
         /// Call this to set the bitmap pointer
@@ -103,7 +103,7 @@ namespace ManagedJPEG
         unsafe public int JPEG_SET_BITMAP_POINTER(void* pBitmap, int nWidth, int nHeight)
         {
             // This class never frees pBitmap, so ownership of that memory stays with the caller.
-            return Module1.mo(g_pUJPEG, pBitmap, nWidth, nHeight);
+            return Module1.JPEG_SET_BITMAP_POINTER(g_pUJPEG, pBitmap, nWidth, nHeight);
         }
 
         /// <summary>
@@ -113,13 +113,13 @@ namespace ManagedJPEG
         {
             // Neither pointer is freed or copied here, so the caller keeps ownership of both
             // buffers.
-            return Module1.mp(g_pUJPEG, pcResultMem, pcSubsampling);
+            return Module1.JPEG_SET_JFIF_BITMAP_POINTER(g_pUJPEG, pcResultMem, pcSubsampling);
         }
 
         /// <summary>
         /// initialise with the image format and orientation
         /// </summary>
-        unsafe public int JPEG_INIT(byte ImageFormat, byte ImageOrientation) { return Module1.mq(g_pUJPEG, ImageFormat, ImageOrientation); }
+        unsafe public int JPEG_INIT(byte ImageFormat, byte ImageOrientation) { return Module1.JPEG_INIT(g_pUJPEG, ImageFormat, ImageOrientation); }
 
         /// <summary>
         /// reads the image size and the physical size
@@ -127,7 +127,7 @@ namespace ManagedJPEG
         unsafe public int GetImageSize(int* nSizeX, int* nSizeY, int* nPhysX, int* nPhysY)
         {
             // None of the four output pointers is checked here, so callers must pass valid ones.
-            return Module1.mr(g_pUJPEG, nSizeX, nSizeY, nPhysX, nPhysY);
+            return Module1.GetImageSize(g_pUJPEG, nSizeX, nSizeY, nPhysX, nPhysY);
         }
 
         /// <summary>
@@ -146,9 +146,10 @@ namespace ManagedJPEG
             // freed twice.
             if (g_pUJPEG != null && !g_bDisposed)
             {
-                // ms and mi both run while the native object is still allocated, before delete.
-                Module1.ms(g_pUJPEG);
-                if (g_pUJPEG != null) { Module1.mi(g_pUJPEG); Module1.delete(g_pUJPEG); }
+                // ReleaseBuffers and Destruct both run while the native object is still allocated,
+                // before delete.
+                Module1.ReleaseBuffers(g_pUJPEG);
+                if (g_pUJPEG != null) { Module1.Destruct(g_pUJPEG); Module1.delete(g_pUJPEG); }
                 // Clearing the pointer and setting the flag makes every later release a no-op.
                 g_pUJPEG = null;
                 g_bDisposed = true;
