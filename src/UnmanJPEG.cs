@@ -1,5 +1,5 @@
 /// <summary>
-/// This 19272-byte Size must equal the byte count allocated in the ManJPEG constructor.
+/// The ManJPEG constructor allocates sizeof(UnmanJPEG), these 19272 bytes.
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 19272)]
 [Microsoft.VisualC.DebugInfoInPDB()]

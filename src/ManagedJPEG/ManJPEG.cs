@@ -17,9 +17,7 @@ namespace ManagedJPEG
         /// </summary>
         public unsafe ManJPEG()
         {
-            // Allocates 19272 bytes, the same Size declared on UnmanJPEG. The two numbers must
-            // change together.
-            UnmanJPEG* nativeObject = (UnmanJPEG*)Module1.@new(19272UL);
+            UnmanJPEG* nativeObject = (UnmanJPEG*)Module1.@new((ulong)sizeof(UnmanJPEG));
             // The flag is set only when the try block completes. If anything throws before that,
             // the finally block frees the new allocation.
             bool flag = false;
