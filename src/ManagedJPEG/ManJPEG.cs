@@ -18,27 +18,27 @@ namespace ManagedJPEG
         public unsafe ManJPEG()
         {
             UnmanJPEG* nativeObject = (UnmanJPEG*)Module1.@new((ulong)sizeof(UnmanJPEG));
-            // The flag is set only when the try block completes. If anything throws before that,
-            // the finally block frees the new allocation.
-            bool flag = false;
+            // bConstructed is set only when the try block completes. If anything throws before
+            // that, the finally block frees the new allocation.
+            bool bConstructed = false;
             try
             {
                 if (nativeObject != null)
                 {
                     this.g_pUJPEG = Module1.Construct(nativeObject);
-                    flag = true;
+                    bConstructed = true;
                 }
                 else
                 {
                     // When the allocation returns null, g_pUJPEG stays null. ReleaseObject then
                     // skips freeing, and every later call passes a null pointer on.
                     this.g_pUJPEG = null;
-                    flag = true;
+                    bConstructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!bConstructed)
                 {
                     Module1.delete(nativeObject);
                 }
